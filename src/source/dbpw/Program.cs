@@ -1,5 +1,5 @@
 using System;
-using System.Data . OleDb ;
+using System.Data.OleDb;
 
 namespace SetDBPW2
 {
